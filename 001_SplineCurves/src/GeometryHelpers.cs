@@ -1,0 +1,12 @@
+namespace SplineCurves
+{
+    /// <summary>
+    /// An empty holder type for geometry helpers.
+    /// </summary>
+    public sealed class GeometryHelpers
+    {
+        public GeometryHelpers()
+        {
+        }
+	}
+}
