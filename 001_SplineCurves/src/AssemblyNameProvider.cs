@@ -1,0 +1,15 @@
+using System.Reflection;
+
+namespace SplineCurves
+{
+    /// <summary>
+    /// Gives an assembly's simple name, from which the embedded resource name is built.
+    /// </summary>
+    internal sealed class AssemblyNameProvider
+    {
+        internal static string ayg(Assembly ensamblado)
+        {
+            return ensamblado.GetName().Name;
+        }
+    }
+}

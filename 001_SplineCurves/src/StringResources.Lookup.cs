@@ -1,0 +1,14 @@
+namespace SplineCurves
+{
+    internal sealed partial class StringResources
+    {
+        /// <summary>
+        /// The encoded string table is not shipped and nothing is decoded, so no text is returned;
+        /// an exception built from it keeps its type and the framework's default message.
+        /// </summary>
+        internal static string abg(int indice)
+        {
+            return null;
+        }
+    }
+}
