@@ -22,5 +22,15 @@ namespace SplineCurves
             this.linea = linea_3d;
             this.punto = punto;
         }
+
+        public Line3d Line
+        {
+            get { return this.linea; }
+        }
+
+        public Point3d Point
+        {
+            get { return this.punto; }
+        }
     }
 }

@@ -87,7 +87,7 @@ namespace SplineCurves
             ProfileFrameBuilder pc1 = new ProfileFrameBuilder(vector1, vector3, punto2);
             // Construction fails with an ArgumentException when the builder does not report an Ok
             // status.
-            if (pc1.akd() != ProfileStatus.Ok) throw new ArgumentException(StringResources.abg(628));
+            if (pc1.Status != ProfileStatus.Ok) throw new ArgumentException(StringResources.abg(628));
             this.curva = curva;
             this.centro = pc1.akd();
             this.tangenteInicial = pc1.ake();
@@ -109,7 +109,7 @@ namespace SplineCurves
             LinePointPair vector3 = new LinePointPair(linea3, punto3);
             Point3d punto2 = curva.EvaluatePoint((curva.StartParam + curva.EndParam) * 0.5);
             ProfileFrameBuilder pc1 = new ProfileFrameBuilder(vector1, vector3, punto2);
-            if (pc1.akd() != ProfileStatus.Ok) throw new ArgumentException(StringResources.abg(628));
+            if (pc1.Status != ProfileStatus.Ok) throw new ArgumentException(StringResources.abg(628));
             this.curva = curva;
             this.centro = pc1.akd();
             this.tangenteInicial = pc1.ake();
