@@ -97,8 +97,6 @@ namespace Autodesk.AutoCAD.Geometry
         public static Vector3d operator +(Vector3d a, Vector3d b) => new Vector3d(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
 
         public static Vector3d operator -(Vector3d v) => v * -1.0;
-
-        public override string ToString() => $"({X:0.####}, {Y:0.####}, {Z:0.####})";
     }
 
     /// <summary>A 4 by 4 transformation matrix on homogeneous coordinates, given row by row.</summary>
