@@ -92,27 +92,21 @@ namespace Autodesk.AutoCAD.Geometry
         {
             const int samples = 256;
             double best = StartParam, distance = double.MaxValue;
-            for (int i = 0; i <= samples; i++)
+            void Try(double t)
             {
-                double t = StartParam + (EndParam - StartParam) * i / samples;
-                double d = EvaluatePoint(t).DistanceTo(point);
+                double d = t < StartParam || t > EndParam ? double.MaxValue : EvaluatePoint(t).DistanceTo(point);
                 if (d < distance)
                 {
                     best = t;
                     distance = d;
                 }
             }
+            for (int i = 0; i <= samples; i++) Try(StartParam + (EndParam - StartParam) * i / samples);
             for (double step = (EndParam - StartParam) / samples; step > 1e-15 * (EndParam - StartParam); step /= 2)
             {
-                foreach (double t in new[] { best - step, best + step })
-                {
-                    double d = t < StartParam || t > EndParam ? double.MaxValue : EvaluatePoint(t).DistanceTo(point);
-                    if (d < distance)
-                    {
-                        best = t;
-                        distance = d;
-                    }
-                }
+                double centre = best;
+                Try(centre - step);
+                Try(centre + step);
             }
             if (distance > tolerance.EqualPoint) throw new ArgumentException();
             return best;
