@@ -48,8 +48,12 @@ public class SplineFrameTests
         AssertPoint(0.75 * Math.Sqrt(2), 0, plain.StartTangentPoint);
         AssertPoint(0, 0.75 * Math.Sqrt(2), plain.EndTangentPoint);
 
-        // A rational spline is rebuilt from its fit points: here the corner path (1,0)-(1,1)-(0,1).
+        // A rational spline without fit data is rebuilt from its weights: the exact quarter circle.
         DoubleCollection weights = Collection(new DoubleCollection(), 1, Math.Sqrt(2) / 2, 1);
+        SplineFrame exact = new SplineFrame(new Spline(2, true, false, false, Points(1, 0, 1, 1, 0, 1), knots, weights));
+        AssertPoint(1, 0, exact.StartTangentPoint);
+
+        // A spline with fit data is rebuilt from its fit points: here the corner path (1,0)-(1,1)-(0,1).
         foreach (FitData fit in new[] { new FitData(Points(1, 0, 1, 1, 0, 1)), new FitData(Points(1, 0, 1, 1, 0, 1), new Vector3d(0, 1, 0), new Vector3d(-1, 0, 0)) })
         {
             Spline rational = new Spline(2, true, false, false, Points(1, 0, 1, 1, 0, 1), knots, weights) { FitData = fit };

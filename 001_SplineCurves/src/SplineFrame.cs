@@ -33,9 +33,9 @@ namespace SplineCurves
             this.plano = new Plane(spline.GetControlPointAt(0), spline.GetControlPointAt(1), spline.GetControlPointAt(2));
             this.normal = this.plano.Normal;
             NurbCurve3d curva = null;
-            // Rational splines are rebuilt from their fit points, and all others from their knots,
-            // control points and weights.
-            if (spline.IsRational)
+            // Splines with fit data are rebuilt from their fit points, and all others from their
+            // knots, control points and weights.
+            if (spline.HasFitData)
             {
                 FitData ajusta = spline.FitData;
                 // When fit tangents exist, both are passed together with the closed flag;

@@ -38,11 +38,11 @@ namespace Autodesk.AutoCAD.DatabaseServices
 
         public bool Closed { get; }
 
-        public bool IsRational => data.Rational;
-
         public NurbsData NurbsData => data;
 
         public FitData FitData { get; set; }
+
+        public bool HasFitData => FitData != null;
 
         public Point3d GetControlPointAt(int index) => data.GetControlPoints()[index];
     }
