@@ -9,17 +9,17 @@ namespace SplineCurves
             get { return this.datos[fila, columna]; }
         }
 
-        internal void aat(int fila, int columna, double valor)
+        internal void SetElement(int fila, int columna, double valor)
         {
             this.datos[fila, columna] = valor;
         }
 
-        internal int aat()
+        internal int RowCount()
         {
             return this.filas;
         }
 
-        internal int aas()
+        internal int ColumnCount()
         {
             return this.columnas;
         }
@@ -27,7 +27,7 @@ namespace SplineCurves
         /// <summary>
         /// True for a square matrix whose elements equal their mirror across the diagonal.
         /// </summary>
-        internal bool cik()
+        internal bool IsSymmetric()
         {
             if (!this.esCuadrada) return false;
             for (int i1 = 0; i1 <= this.filas - 1; i1++)
@@ -40,12 +40,12 @@ namespace SplineCurves
             return true;
         }
 
-        internal static ArgumentException cii()
+        internal static ArgumentException NotSymmetricError()
         {
             return new ArgumentException();
         }
 
-        private ArgumentException cin()
+        private ArgumentException NotZeroBasedError()
         {
             return new ArgumentException();
         }

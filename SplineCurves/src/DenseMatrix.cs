@@ -37,13 +37,13 @@ namespace SplineCurves
         {
         }
 
-        public DenseMatrix(int cifras, int rango, double fd) : this(cifras, rango)
+        public DenseMatrix(int numFilas, int numColumnas, double valor) : this(numFilas, numColumnas)
         {
             for (int i1 = 0; i1 <= this.filas - 1; i1++)
             {
                 for (int i2 = 0; i2 <= this.columnas - 1; i2++)
                 {
-                    this.aat(i1, i2, fd);
+                    this.SetElement(i1, i2, valor);
                 }
             }
         }
@@ -54,8 +54,8 @@ namespace SplineCurves
         /// </summary>
         public DenseMatrix(int numFilas, int numColumnas)
         {
-            if (numFilas < 1 || numFilas > 100) throw new ArgumentOutOfRangeException();
-            if (numColumnas < 1 || numColumnas > 100) throw new ArgumentOutOfRangeException();
+            if (numFilas < 1 || numFilas > DimensionMaxima) throw new ArgumentOutOfRangeException();
+            if (numColumnas < 1 || numColumnas > DimensionMaxima) throw new ArgumentOutOfRangeException();
             this.filas = numFilas;
             this.columnas = numColumnas;
             this.esCuadrada = this.columnas == this.filas;
@@ -69,8 +69,8 @@ namespace SplineCurves
             {
                 this.ultimoIndice = -1;
             }
-            this.datos = new double[this.filas - 1 + 1, this.columnas - 1 + 1];
-            MatrixZeroFiller.boi(this.datos);
+            this.datos = new double[this.filas, this.columnas];
+            MatrixZeroFiller.Fill(this.datos);
         }
 
         /// <summary>
@@ -79,9 +79,9 @@ namespace SplineCurves
         /// </summary>
         public DenseMatrix(double[,] valores)
         {
-            if (valores.GetLowerBound(0) != 0 || valores.GetLowerBound(1) != 0) throw cin();
-            this.filas = (int) (valores.GetUpperBound(0) + 1);
-            this.columnas = (int) (valores.GetUpperBound(1) + 1);
+            if (valores.GetLowerBound(0) != 0 || valores.GetLowerBound(1) != 0) throw NotZeroBasedError();
+            this.filas = valores.GetUpperBound(0) + 1;
+            this.columnas = valores.GetUpperBound(1) + 1;
             this.esCuadrada = this.columnas == this.filas;
             if (this.esCuadrada)
             {
@@ -91,7 +91,7 @@ namespace SplineCurves
             {
                 this.ultimoIndice = -1;
             }
-            this.datos = new double[this.filas - 1 + 1, this.columnas - 1 + 1];
+            this.datos = new double[this.filas, this.columnas];
             // The values are copied, so later changes to the caller's array do not reach this
             // matrix.
             Array.Copy(valores, this.datos, this.filas * this.columnas);
@@ -102,8 +102,8 @@ namespace SplineCurves
         /// </summary>
         public DenseMatrix(DenseMatrix otra)
         {
-            this.filas = otra.aat();
-            this.columnas = otra.aas();
+            this.filas = otra.RowCount();
+            this.columnas = otra.ColumnCount();
             this.esCuadrada = this.columnas == this.filas;
             if (this.esCuadrada)
             {
@@ -113,7 +113,7 @@ namespace SplineCurves
             {
                 this.ultimoIndice = -1;
             }
-            this.datos = new double[this.filas - 1 + 1, this.columnas - 1 + 1];
+            this.datos = new double[this.filas, this.columnas];
             Array.Copy(otra.datos, this.datos, this.filas * this.columnas);
         }
 

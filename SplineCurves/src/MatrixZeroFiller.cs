@@ -5,7 +5,7 @@ namespace SplineCurves
     /// </summary>
     internal sealed class MatrixZeroFiller
     {
-        internal static void boi(double[,] datos)
+        internal static void Fill(double[,] datos)
         {
             for (int i1 = datos.GetLowerBound(0); i1 <= datos.GetUpperBound(0); i1++)
             {

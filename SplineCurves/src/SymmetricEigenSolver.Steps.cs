@@ -13,11 +13,12 @@ namespace SplineCurves
         }
 
         /// <summary>
-        /// The eigenvectors as columns, in the order of the eigenvalues; null when concavo is false.
+        /// The eigenvectors as columns, in the order of the eigenvalues; null when conVectores is
+        /// false.
         /// </summary>
         public DenseMatrix Eigenvectors
         {
-            get { return this.concavo ? this.vectores : null; }
+            get { return this.conVectores ? this.vectores : null; }
         }
 
         /// <summary>
@@ -25,7 +26,7 @@ namespace SplineCurves
         /// diagonal goes to valores, the off-diagonal to auxiliar (auxiliar[i] below valores[i]),
         /// and vectores ends holding the accumulated transformation.
         /// </summary>
-        private void cjh()
+        private void Tridiagonalize()
         {
             DenseMatrix a = this.vectores;
             for (int i = this.ultimo; i >= 1; i--)
@@ -45,18 +46,18 @@ namespace SplineCurves
                 {
                     for (int k = 0; k <= l; k++)
                     {
-                        a.aat(i, k, a[i, k] / this.escala);
+                        a.SetElement(i, k, a[i, k] / this.escala);
                         h += a[i, k] * a[i, k];
                     }
                     double f = a[i, l];
                     double g = f >= 0.0 ? -Math.Sqrt(h) : Math.Sqrt(h);
                     this.auxiliar[i] = this.escala * g;
                     h -= f * g;
-                    a.aat(i, l, f - g);
+                    a.SetElement(i, l, f - g);
                     f = 0.0;
                     for (int j = 0; j <= l; j++)
                     {
-                        a.aat(j, i, a[i, j] / h);
+                        a.SetElement(j, i, a[i, j] / h);
                         g = 0.0;
                         for (int k = 0; k <= j; k++) g += a[j, k] * a[i, k];
                         for (int k = j + 1; k <= l; k++) g += a[k, j] * a[i, k];
@@ -69,7 +70,7 @@ namespace SplineCurves
                         f = a[i, j];
                         g = this.auxiliar[j] - hh * f;
                         this.auxiliar[j] = g;
-                        for (int k = 0; k <= j; k++) a.aat(j, k, a[j, k] - (f * this.auxiliar[k] + g * a[i, k]));
+                        for (int k = 0; k <= j; k++) a.SetElement(j, k, a[j, k] - (f * this.auxiliar[k] + g * a[i, k]));
                     }
                 }
                 this.valores[i] = h;
@@ -84,15 +85,15 @@ namespace SplineCurves
                     {
                         double g = 0.0;
                         for (int k = 0; k < i; k++) g += a[i, k] * a[k, j];
-                        for (int k = 0; k < i; k++) a.aat(k, j, a[k, j] - g * a[k, i]);
+                        for (int k = 0; k < i; k++) a.SetElement(k, j, a[k, j] - g * a[k, i]);
                     }
                 }
                 this.valores[i] = a[i, i];
-                a.aat(i, i, 1.0);
+                a.SetElement(i, i, 1.0);
                 for (int j = 0; j < i; j++)
                 {
-                    a.aat(j, i, 0.0);
-                    a.aat(i, j, 0.0);
+                    a.SetElement(j, i, 0.0);
+                    a.SetElement(i, j, 0.0);
                 }
             }
         }
@@ -101,7 +102,7 @@ namespace SplineCurves
         /// Diagonalises the tridiagonal form by the QL method with implicit shifts, leaving the
         /// eigenvalues in valores and the eigenvectors in the columns of vectores.
         /// </summary>
-        private void aby()
+        private void DiagonalizeTridiagonal()
         {
             for (int i = 1; i <= this.ultimo; i++) this.auxiliar[i - 1] = this.auxiliar[i];
             this.auxiliar[this.ultimo] = 0.0;
@@ -145,8 +146,8 @@ namespace SplineCurves
                         for (int k = 0; k <= this.ultimo; k++)
                         {
                             f = this.vectores[k, i + 1];
-                            this.vectores.aat(k, i + 1, s * this.vectores[k, i] + c * f);
-                            this.vectores.aat(k, i, c * this.vectores[k, i] - s * f);
+                            this.vectores.SetElement(k, i + 1, s * this.vectores[k, i] + c * f);
+                            this.vectores.SetElement(k, i, c * this.vectores[k, i] - s * f);
                         }
                     }
                     if (r == 0.0 && i >= l) continue;
@@ -160,7 +161,7 @@ namespace SplineCurves
         /// <summary>
         /// Sorts the values ascending and, when a matrix is given, moves its columns with them.
         /// </summary>
-        private void abx(VectorBuffer valores, DenseMatrix vectores)
+        private void SortByValue(VectorBuffer valores, DenseMatrix vectores)
         {
             for (int i = 0; i < this.ultimo; i++)
             {
@@ -177,8 +178,8 @@ namespace SplineCurves
                 for (int k = 0; k <= this.ultimo; k++)
                 {
                     valor = vectores[k, i];
-                    vectores.aat(k, i, vectores[k, menor]);
-                    vectores.aat(k, menor, valor);
+                    vectores.SetElement(k, i, vectores[k, menor]);
+                    vectores.SetElement(k, menor, valor);
                 }
             }
         }

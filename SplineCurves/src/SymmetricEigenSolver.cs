@@ -19,36 +19,36 @@ namespace SplineCurves
 
         private int ultimo;
 
-        private bool concavo;
+        private bool conVectores;
 
         private double escala;
 
         #region constructores
         /// <summary>
-        /// The input matrix must pass the cik check; otherwise the exception from cii is thrown.
+        /// The input matrix must be symmetric; otherwise an ArgumentException is thrown.
         /// </summary>
-        public SymmetricEigenSolver(DenseMatrix mat, Boolean concavo)
+        public SymmetricEigenSolver(DenseMatrix mat, Boolean conVectores)
         {
-            if (!mat.cik()) throw DenseMatrix.cii();
+            if (!mat.IsSymmetric()) throw DenseMatrix.NotSymmetricError();
             // The solver works on its own copy, so the caller's matrix is not changed.
             this.matriz = new DenseMatrix(mat);
-            this.concavo = concavo;
-            this.dimension = this.matriz.aas();
+            this.conVectores = conVectores;
+            this.dimension = this.matriz.ColumnCount();
             this.ultimo = this.dimension - 1;
             this.vectores = new DenseMatrix(this.matriz);
             this.auxiliar = new VectorBuffer(this.dimension);
             this.valores = new VectorBuffer(this.dimension);
-            this.cjh();
-            this.aby();
-            // When concavo is true, the vector matrix is passed to abx together with the values;
-            // otherwise null is passed in its place.
-            if (concavo)
+            this.Tridiagonalize();
+            this.DiagonalizeTridiagonal();
+            // When conVectores is true, the vector matrix is passed to SortByValue together with the
+            // values; otherwise null is passed in its place.
+            if (conVectores)
             {
-                this.abx(this.valores, this.vectores);
+                this.SortByValue(this.valores, this.vectores);
             }
             else
             {
-                this.abx(this.valores, null);
+                this.SortByValue(this.valores, null);
             }
         }
         #endregion

@@ -35,7 +35,7 @@ namespace SplineCurves
             {
                 for (Int32 i2 = 0; i2 <= 2; i2++)
                 {
-                    this.matriz.aat(i1, i2, condiciones[i1, i2]);
+                    this.matriz.SetElement(i1, i2, condiciones[i1, i2]);
                 }
             }
             this.vectorA = new VectorBuffer(3);
