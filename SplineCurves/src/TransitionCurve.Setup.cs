@@ -18,7 +18,7 @@ namespace SplineCurves
                 this.posicionY + this.anchoInicial + this.expansionAncho * forma);
         }
 
-        private void cjq()
+        private void SetOrientations()
         {
             this.orientacionInicial = (Orientation) Math.Sign(this.expansionLargo);
             this.orientacion = (Orientation) Math.Sign(this.expansionAncho);
@@ -28,7 +28,7 @@ namespace SplineCurves
         /// At t = 1 the shape has value 1, slope 0 and curvature 0; the rows give these on the
         /// coefficients of t^3, t^4 and t^5.
         /// </summary>
-        private void cjr()
+        private void SetEndConditions()
         {
             Double[,] condiciones = { { 1, 1, 1 }, { 3, 4, 5 }, { 6, 12, 20 } };
             for (Int32 i1 = 0; i1 <= 2; i1++)
@@ -38,24 +38,24 @@ namespace SplineCurves
                     this.matriz.SetElement(i1, i2, condiciones[i1, i2]);
                 }
             }
-            this.vectorA = new VectorBuffer(3);
-            this.vectorA[0] = 1.0;
+            this.terminos = new VectorBuffer(3);
+            this.terminos[0] = 1.0;
         }
 
         /// <summary>
         /// Value and slope are zero at t = 0, so the t and t^2 coefficients are zero.
         /// </summary>
-        private void cjs()
+        private void SolveCoefficients()
         {
-            this.vectorB = this.matriz.Solve(this.vectorA);
+            this.solucion = this.matriz.Solve(this.terminos);
             this.coeficiente1 = 0.0;
             this.coeficiente2 = 0.0;
-            this.coeficiente3 = this.vectorB[0];
-            this.coeficiente4 = this.vectorB[1];
-            this.coeficiente5 = this.vectorB[2];
+            this.coeficiente3 = this.solucion[0];
+            this.coeficiente4 = this.solucion[1];
+            this.coeficiente5 = this.solucion[2];
         }
 
-        private void cjt()
+        private void MarkCalculated()
         {
             this.calculado = true;
         }

@@ -54,9 +54,9 @@ namespace SplineCurves
 
         private Double valor6;
 
-        private VectorBuffer vectorA;
+        private VectorBuffer terminos;
 
-        private VectorBuffer vectorB;
+        private VectorBuffer solucion;
 
         private VectorBuffer vectorC;
 
@@ -87,10 +87,10 @@ namespace SplineCurves
             this.orientacion = Orientation.Neutral;
             // These four setup steps run in this order during construction, and each may depend on
             // the state left by the steps before it.
-            this.cjq();
-            this.cjr();
-            this.cjs();
-            this.cjt();
+            this.SetOrientations();
+            this.SetEndConditions();
+            this.SolveCoefficients();
+            this.MarkCalculated();
         }
 
         /// <summary>
