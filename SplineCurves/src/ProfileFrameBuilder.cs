@@ -38,17 +38,17 @@ namespace SplineCurves
             get { return this.estado; }
         }
 
-        public Point3d akd()
+        public Point3d GetCenter()
         {
             return this.centro;
         }
 
-        public Point3d ake()
+        public Point3d GetStartTangentPoint()
         {
             return this.tangenteInicial;
         }
 
-        public Point3d akf()
+        public Point3d GetEndTangentPoint()
         {
             return this.tangenteFinal;
         }

@@ -24,7 +24,7 @@ namespace SplineCurves
         /// The direction at punto perpendicular to the curve in the frame's plane: the tangent at
         /// punto's parameter turned by a right angle about the normal.
         /// </summary>
-        private Vector3d aag(Point3d punto, NurbCurve3d curva)
+        private Vector3d PerpendicularAt(Point3d punto, NurbCurve3d curva)
         {
             Double parametro = curva.GetParameterOf(punto, this.tolerancia);
             return curva.GetFirstDerivative(parametro).RotateBy(MedioPi, this.normal);

@@ -43,8 +43,8 @@ namespace SplineCurves
                 if (ajusta.TangentsExist)
                 {
                     var tancod = new Vector3dCollection(2);
-                    int i = tancod.Add(ajusta.StartTangent);
-                    int j = tancod.Add(ajusta.EndTangent);
+                    tancod.Add(ajusta.StartTangent);
+                    tancod.Add(ajusta.EndTangent);
                     curva = new NurbCurve3d(ajusta.FitPoints, tancod, spline.Closed);
                 }
                 else
@@ -61,8 +61,7 @@ namespace SplineCurves
                 // constructor needs that type.
                 for (DoubleCollectionEnumerator dd = col.GetEnumerator(); dd.MoveNext();)
                 {
-                    double nd = dd.Current;
-                    int okok = kncol.Add(nd);
+                    kncol.Add(dd.Current);
                 }
                 Point3dCollection pc = sd.GetControlPoints();
                 if (sd.Rational)
@@ -76,22 +75,22 @@ namespace SplineCurves
                 }
             }
             // The frame is fitted from the start point, the end point and the point at the middle
-            // parameter, each end paired with a line from the helper.
+            // parameter, each end paired with the line perpendicular to the curve there.
             Point3d punto1 = curva.EvaluatePoint(curva.StartParam);
-            Line3d linea1 = new Line3d(punto1, this.aag(punto1, curva));
-            LinePointPair vector1 = new LinePointPair(linea1, punto1);
+            Line3d linea1 = new Line3d(punto1, this.PerpendicularAt(punto1, curva));
+            LinePointPair parInicial = new LinePointPair(linea1, punto1);
             Point3d punto3 = curva.EvaluatePoint(curva.EndParam);
-            Line3d linea3 = new Line3d(punto3, this.aag(punto3, curva));
-            LinePointPair vector3 = new LinePointPair(linea3, punto3);
+            Line3d linea3 = new Line3d(punto3, this.PerpendicularAt(punto3, curva));
+            LinePointPair parFinal = new LinePointPair(linea3, punto3);
             Point3d punto2 = curva.EvaluatePoint((curva.StartParam + curva.EndParam) * 0.5);
-            ProfileFrameBuilder pc1 = new ProfileFrameBuilder(vector1, vector3, punto2);
+            ProfileFrameBuilder perfil = new ProfileFrameBuilder(parInicial, parFinal, punto2);
             // Construction fails with an ArgumentException when the builder does not report an Ok
             // status.
-            if (pc1.Status != ProfileStatus.Ok) throw new ArgumentException(StringResources.abg(628));
+            if (perfil.Status != ProfileStatus.Ok) throw new ArgumentException(StringResources.abg(628));
             this.curva = curva;
-            this.centro = pc1.akd();
-            this.tangenteInicial = pc1.ake();
-            this.tangenteFinal = pc1.akf();
+            this.centro = perfil.GetCenter();
+            this.tangenteInicial = perfil.GetStartTangentPoint();
+            this.tangenteFinal = perfil.GetEndTangentPoint();
         }
         /// <summary>
         /// This is the same fitting as the spline constructor, but taken from a curve that already
@@ -102,18 +101,18 @@ namespace SplineCurves
             this.plano = new Plane(curva.ControlPointAt(0), curva.ControlPointAt(1), curva.ControlPointAt(2));
             this.normal = this.plano.Normal;
             Point3d punto1 = curva.EvaluatePoint(curva.StartParam);
-            Line3d linea1 = new Line3d(punto1, this.aag(punto1, curva));
-            LinePointPair vector1 = new LinePointPair(linea1, punto1);
+            Line3d linea1 = new Line3d(punto1, this.PerpendicularAt(punto1, curva));
+            LinePointPair parInicial = new LinePointPair(linea1, punto1);
             Point3d punto3 = curva.EvaluatePoint(curva.EndParam);
-            Line3d linea3 = new Line3d(punto3, this.aag(punto3, curva));
-            LinePointPair vector3 = new LinePointPair(linea3, punto3);
+            Line3d linea3 = new Line3d(punto3, this.PerpendicularAt(punto3, curva));
+            LinePointPair parFinal = new LinePointPair(linea3, punto3);
             Point3d punto2 = curva.EvaluatePoint((curva.StartParam + curva.EndParam) * 0.5);
-            ProfileFrameBuilder pc1 = new ProfileFrameBuilder(vector1, vector3, punto2);
-            if (pc1.Status != ProfileStatus.Ok) throw new ArgumentException(StringResources.abg(628));
+            ProfileFrameBuilder perfil = new ProfileFrameBuilder(parInicial, parFinal, punto2);
+            if (perfil.Status != ProfileStatus.Ok) throw new ArgumentException(StringResources.abg(628));
             this.curva = curva;
-            this.centro = pc1.akd();
-            this.tangenteInicial = pc1.ake();
-            this.tangenteFinal = pc1.akf();
+            this.centro = perfil.GetCenter();
+            this.tangenteInicial = perfil.GetStartTangentPoint();
+            this.tangenteFinal = perfil.GetEndTangentPoint();
         }
         /// <summary>
         /// This overload takes centre and tangent points as given and fits nothing, so the caller
