@@ -7,7 +7,7 @@ namespace SplineCurves
     /// </summary>
     internal sealed class AssemblyNameProvider
     {
-        internal static string ayg(Assembly ensamblado)
+        internal static string GetName(Assembly ensamblado)
         {
             return ensamblado.GetName().Name;
         }

@@ -23,7 +23,7 @@ namespace SplineCurves {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(LocalizedStrings.resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager(StringResources.abg(1), typeof(LocalizedStrings).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager(StringResources.GetString(1), typeof(LocalizedStrings).Assembly);
                     LocalizedStrings.resourceMan = temp;
                 }
                 return LocalizedStrings.resourceMan;
@@ -42,109 +42,109 @@ namespace SplineCurves {
         
         internal static string ArcoCompleto {
             get {
-                return LocalizedStrings.ResourceManager.GetString(StringResources.abg(8), LocalizedStrings.resourceCulture);
+                return LocalizedStrings.ResourceManager.GetString(StringResources.GetString(8), LocalizedStrings.resourceCulture);
             }
         }
         
         internal static string ConsiderarPolilínea {
             get {
-                return LocalizedStrings.ResourceManager.GetString(StringResources.abg(33), LocalizedStrings.resourceCulture);
+                return LocalizedStrings.ResourceManager.GetString(StringResources.GetString(33), LocalizedStrings.resourceCulture);
             }
         }
         
         internal static string ConsiderarSegmento {
             get {
-                return LocalizedStrings.ResourceManager.GetString(StringResources.abg(72), LocalizedStrings.resourceCulture);
+                return LocalizedStrings.ResourceManager.GetString(StringResources.GetString(72), LocalizedStrings.resourceCulture);
             }
         }
         
         internal static string Continuar {
             get {
-                return LocalizedStrings.ResourceManager.GetString(StringResources.abg(109), LocalizedStrings.resourceCulture);
+                return LocalizedStrings.ResourceManager.GetString(StringResources.GetString(109), LocalizedStrings.resourceCulture);
             }
         }
         
         internal static string CurvaAutoIntersecante {
             get {
-                return LocalizedStrings.ResourceManager.GetString(StringResources.abg(128), LocalizedStrings.resourceCulture);
+                return LocalizedStrings.ResourceManager.GetString(StringResources.GetString(128), LocalizedStrings.resourceCulture);
             }
         }
         
         internal static string ElipseCompleta {
             get {
-                return LocalizedStrings.ResourceManager.GetString(StringResources.abg(171), LocalizedStrings.resourceCulture);
+                return LocalizedStrings.ResourceManager.GetString(StringResources.GetString(171), LocalizedStrings.resourceCulture);
             }
         }
         
         internal static string ExtremoNoVálido {
             get {
-                return LocalizedStrings.ResourceManager.GetString(StringResources.abg(200), LocalizedStrings.resourceCulture);
+                return LocalizedStrings.ResourceManager.GetString(StringResources.GetString(200), LocalizedStrings.resourceCulture);
             }
         }
         
         internal static string IgualarPolilínea {
             get {
-                return LocalizedStrings.ResourceManager.GetString(StringResources.abg(231), LocalizedStrings.resourceCulture);
+                return LocalizedStrings.ResourceManager.GetString(StringResources.GetString(231), LocalizedStrings.resourceCulture);
             }
         }
         
         internal static string IgualarSegmento {
             get {
-                return LocalizedStrings.ResourceManager.GetString(StringResources.abg(264), LocalizedStrings.resourceCulture);
+                return LocalizedStrings.ResourceManager.GetString(StringResources.GetString(264), LocalizedStrings.resourceCulture);
             }
         }
         
         internal static string ImposibleCambiar {
             get {
-                return LocalizedStrings.ResourceManager.GetString(StringResources.abg(295), LocalizedStrings.resourceCulture);
+                return LocalizedStrings.ResourceManager.GetString(StringResources.GetString(295), LocalizedStrings.resourceCulture);
             }
         }
         
         internal static string LongitudMayorCero {
             get {
-                return LocalizedStrings.ResourceManager.GetString(StringResources.abg(328), LocalizedStrings.resourceCulture);
+                return LocalizedStrings.ResourceManager.GetString(StringResources.GetString(328), LocalizedStrings.resourceCulture);
             }
         }
         
         internal static string NoVálido {
             get {
-                return LocalizedStrings.ResourceManager.GetString(StringResources.abg(363), LocalizedStrings.resourceCulture);
+                return LocalizedStrings.ResourceManager.GetString(StringResources.GetString(363), LocalizedStrings.resourceCulture);
             }
         }
         
         internal static string QuéHacer {
             get {
-                return LocalizedStrings.ResourceManager.GetString(StringResources.abg(380), LocalizedStrings.resourceCulture);
+                return LocalizedStrings.ResourceManager.GetString(StringResources.GetString(380), LocalizedStrings.resourceCulture);
             }
         }
         
         internal static string SegmentoPolilínea {
             get {
-                return LocalizedStrings.ResourceManager.GetString(StringResources.abg(397), LocalizedStrings.resourceCulture);
+                return LocalizedStrings.ResourceManager.GetString(StringResources.GetString(397), LocalizedStrings.resourceCulture);
             }
         }
         
         internal static string Spline3dCerrada {
             get {
-                return LocalizedStrings.ResourceManager.GetString(StringResources.abg(432), LocalizedStrings.resourceCulture);
+                return LocalizedStrings.ResourceManager.GetString(StringResources.GetString(432), LocalizedStrings.resourceCulture);
             }
         }
         
         internal static string SplineAbierta {
             get {
-                return LocalizedStrings.ResourceManager.GetString(StringResources.abg(463), LocalizedStrings.resourceCulture);
+                return LocalizedStrings.ResourceManager.GetString(StringResources.GetString(463), LocalizedStrings.resourceCulture);
             }
         }
         
         internal static string Título {
             get {
-                return LocalizedStrings.ResourceManager.GetString(StringResources.abg(490), LocalizedStrings.resourceCulture);
+                return LocalizedStrings.ResourceManager.GetString(StringResources.GetString(490), LocalizedStrings.resourceCulture);
             }
         }
         
         internal static string TodoDeshecho {
             get {
-                return LocalizedStrings.ResourceManager.GetString(StringResources.abg(503), LocalizedStrings.resourceCulture);
+                return LocalizedStrings.ResourceManager.GetString(StringResources.GetString(503), LocalizedStrings.resourceCulture);
             }
         }
     }

@@ -5,7 +5,7 @@ namespace SplineCurves
     /// </summary>
     internal sealed class ResourceNameBuilder
     {
-        internal static string buu(string espacio, string nombre)
+        internal static string Build(string espacio, string nombre)
         {
             return espacio + "." + nombre;
         }

@@ -6,7 +6,7 @@ namespace SplineCurves
     /// </summary>
     internal sealed class ResourceNameFormatter
     {
-        internal static string bfw(string nombre)
+        internal static string Format(string nombre)
         {
             return nombre;
         }

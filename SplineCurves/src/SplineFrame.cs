@@ -86,7 +86,7 @@ namespace SplineCurves
             ProfileFrameBuilder perfil = new ProfileFrameBuilder(parInicial, parFinal, punto2);
             // Construction fails with an ArgumentException when the builder does not report an Ok
             // status.
-            if (perfil.Status != ProfileStatus.Ok) throw new ArgumentException(StringResources.abg(628));
+            if (perfil.Status != ProfileStatus.Ok) throw new ArgumentException(StringResources.GetString(628));
             this.curva = curva;
             this.centro = perfil.GetCenter();
             this.tangenteInicial = perfil.GetStartTangentPoint();
@@ -108,7 +108,7 @@ namespace SplineCurves
             LinePointPair parFinal = new LinePointPair(linea3, punto3);
             Point3d punto2 = curva.EvaluatePoint((curva.StartParam + curva.EndParam) * 0.5);
             ProfileFrameBuilder perfil = new ProfileFrameBuilder(parInicial, parFinal, punto2);
-            if (perfil.Status != ProfileStatus.Ok) throw new ArgumentException(StringResources.abg(628));
+            if (perfil.Status != ProfileStatus.Ok) throw new ArgumentException(StringResources.GetString(628));
             this.curva = curva;
             this.centro = perfil.GetCenter();
             this.tangenteInicial = perfil.GetStartTangentPoint();

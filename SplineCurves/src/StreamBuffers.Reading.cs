@@ -7,7 +7,7 @@ namespace SplineCurves
         /// <summary>
         /// Reads the whole stream into a byte array; a missing stream gives an empty one.
         /// </summary>
-        internal static byte[] abo(Stream flujo)
+        internal static byte[] ReadAll(Stream flujo)
         {
             if (flujo == null)
             {

@@ -23,9 +23,8 @@ namespace SplineCurves
             StreamBuffers.flujoLectura = default(MemoryStream);
             StreamBuffers.flujoEscritura = default(MemoryStream);
             StreamBuffers.bloqueo = new object();
-            // These are the Int32 maximum and minimum values.
-            StreamBuffers.valorMaximo = 2147483647;
-            StreamBuffers.valorMinimo = -2147483648;
+            StreamBuffers.valorMaximo = int.MaxValue;
+            StreamBuffers.valorMinimo = int.MinValue;
         }
 
         public StreamBuffers()

@@ -6,7 +6,7 @@ namespace SplineCurves
         /// The encoded string table is not shipped and nothing is decoded, so no text is returned;
         /// an exception built from it keeps its type and the framework's default message.
         /// </summary>
-        internal static string abg(int indice)
+        internal static string GetString(int indice)
         {
             return null;
         }

@@ -7,17 +7,17 @@ namespace SplineCurves
     {
         /// <summary>
         /// Loads the embedded resource bytes once, when the type is first used; string lookups
-        /// through abg read from these bytes.
+        /// through GetString read from these bytes.
         /// </summary>
         static StringResources()
         {
             if (resourceBytes == null)
             {
                 Assembly asm = Assembly.GetExecutingAssembly();
-                string nom = ResourceNameFormatter.bfw(AssemblyNameProvider.ayg(asm));
+                string nom = ResourceNameFormatter.Format(AssemblyNameProvider.GetName(asm));
                 // The manifest resource name is built from the executing assembly's own name.
-                Stream str = asm.GetManifestResourceStream(ResourceNameBuilder.buu(nom, ResourceNameFormatter.bfw(AssemblyNameProvider.ayg(asm))));
-                resourceBytes = StreamBuffers.abo(str);
+                Stream str = asm.GetManifestResourceStream(ResourceNameBuilder.Build(nom, ResourceNameFormatter.Format(AssemblyNameProvider.GetName(asm))));
+                resourceBytes = StreamBuffers.ReadAll(str);
             }
         }
 

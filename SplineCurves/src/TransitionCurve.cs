@@ -73,9 +73,9 @@ namespace SplineCurves
         /// </summary>
         public TransitionCurve(Double x, Double y, Double anchoIni, Double expLarg, Double expAncho)
         {
-            if (Math.Abs(anchoIni) < 1.0E-09) throw new ArgumentException(StringResources.abg(2581));
-            if (Math.Abs(expLarg) < 1.0E-09) throw new ArgumentException(StringResources.abg(2727));
-            if (Math.Abs(expAncho) < 1.0E-09) throw new ArgumentException(StringResources.abg(2848));
+            if (Math.Abs(anchoIni) < 1.0E-09) throw new ArgumentException(StringResources.GetString(2581));
+            if (Math.Abs(expLarg) < 1.0E-09) throw new ArgumentException(StringResources.GetString(2727));
+            if (Math.Abs(expAncho) < 1.0E-09) throw new ArgumentException(StringResources.GetString(2848));
             this.posicionX = x;
             this.posicionY = y;
             this.anchoInicial = anchoIni;
