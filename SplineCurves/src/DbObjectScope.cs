@@ -21,7 +21,7 @@ namespace SplineCurves
 		public void Dispose()
 		{
 			// Dispose clears the reference, so a second call does nothing.
-			if (object.ReferenceEquals(this.objeto, null) != true)
+			if (!object.ReferenceEquals(this.objeto, null))
 			{
 				this.objeto.Dispose();
 				this.objeto = null;
